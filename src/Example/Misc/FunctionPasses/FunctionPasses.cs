@@ -1,0 +1,9 @@
+namespace Example.Misc.FunctionPasses
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	public class FunctionPasses
+	{
+	}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+using hds = RalmeRex.Logger;
+
+namespace RalmeRex.Renneren
+{
+	/// <summary>
+	/// Its signatures mirror MonoExtended's logging; the colour enum comes from the hds alias.
+	/// </summary>
+	public static class Renneren
+	{
+		
+		/// <summary>
+		/// Defaults: no colour, a caller of a single space and an empty location.
+		/// </summary>
+		public static void Log(
+			object tobject, 
+			hds.LColour colour = hds.LColour.None, 
+			string caller = " ", 
+			string loc = "", 
+			bool recurse = false)
+		{
+		}
+		
+		public static void LogWarn(
+			object tobject, 
+			string caller = " ", 
+			string loc = "", 
+			bool recurse = false)
+		{
+		}
+		
+		public static void LogError(
+			object tobject, 
+			string caller = " ", 
+			string loc = "", 
+			bool recurse = false)
+		{
+		}
+		
+		
+	}
+}
