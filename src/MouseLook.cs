@@ -76,4 +76,17 @@ public partial class MouseLook : MonoBehaviour
 		if (rigidbody)
 			rigidbody.freezeRotation = true;
 	}
+	
+	/// <summary>
+	/// Brings the angle into -180..180 (localEulerAngles reads back in 0..360), then clamps it.
+	/// </summary>
+	static float ClampAngle (float angle, float min, float max)
+	{
+		angle %= 360F;
+		if (angle > 180F)
+			angle -= 360F;
+		else if (angle < -180F)
+			angle += 360F;
+		return Math.Clamp (angle, min, max);
+	}
 }

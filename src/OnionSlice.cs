@@ -1,5 +1,6 @@
 using UnityEngine;
 using RalmeRex.ExtensionMethods.Unity;
+using MathTables = RalmeRex.MathTables;
 
 	public partial class OnionSlice : ScriptableObject
 	{
@@ -179,5 +180,31 @@ using RalmeRex.ExtensionMethods.Unity;
 			skin4.transform.position = paddle(skin4.transform.position,3,dX,i);
 				#endregion
 		}
+	}
+	
+	/// <summary>
+	/// Behind for an even count of slices, Infront for an odd one.
+	/// </summary>
+	ExtrudeDirection AlternateDirection(int slices)
+	{
+		return slices % 2 == 0 ? ExtrudeDirection.Behind : ExtrudeDirection.Infront;
+	}
+	
+	/// <summary>
+	/// Moves the position to the slice's place along x, and to the layer's place along z: toward +z
+	/// for Behind, toward -z for Infront, on the slice itself for Center.
+	/// </summary>
+	Vector3 paddle(Vector3 position, int layer, ExtrudeDirection direction, int slice)
+	{
+		position.x += slice * (1 + Gap);
+		if(direction == ExtrudeDirection.Behind)
+		{
+			position.z += layer * Gap;
+		}
+		else if(direction == ExtrudeDirection.Infront)
+		{
+			position.z -= layer * Gap;
+		}
+		return position;
 	}
 }

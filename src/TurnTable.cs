@@ -116,4 +116,16 @@ public partial class TurnTable : MonoBehaviour
 		
 		Step1();
 	}
+	
+	/// <summary>
+	/// Keeps orbit within one turn, 0..360.
+	/// </summary>
+	void Step1()
+	{
+		orbit %= 360;
+		if(orbit < 0)
+		{
+			orbit += 360;
+		}
+	}
 }

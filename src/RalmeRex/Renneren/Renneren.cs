@@ -1,5 +1,5 @@
 using UnityEngine;
-using hds = RalmeRex.Logger;
+using hds = RalmeRex.ExtensionMethods.Unity.MonoExtended;
 
 namespace RalmeRex.Renneren
 {

@@ -1,0 +1,4 @@
+public interface IsomeInterface
+{
+	void MethodToImplement();
+}
