@@ -16,9 +16,9 @@ using UnityEngine;
 		
 		oc.ChangeGap(0.003f);
 		oc.ChangeSlices(10);
-		oc.ChangeText("Bossman");
 		
 		oc.Slice(8);
+		oc.ChangeText("Bossman");
 
 
 	}

@@ -44,7 +44,7 @@ public partial class MouseLook : MonoBehaviour
 			rotationY = ClampAngle (rotationY, minimumY, maximumY);
 			
 			Quaternion xQuaternion = Quaternion.AngleAxis (rotationX, Vector3.up);
-			Quaternion yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.left);
+			Quaternion yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.right);
 			
 			// Yaw times pitch applies the pitch inside the yawed frame, so the horizon stays
 			// level.
@@ -65,7 +65,7 @@ public partial class MouseLook : MonoBehaviour
 			
 			rotationY = ClampAngle (rotationY, minimumY, maximumY);
 			
-			Quaternion yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.left);
+			Quaternion yQuaternion = Quaternion.AngleAxis (rotationY, Vector3.right);
 			transform.localRotation = yQuaternion;
 		}
 	}

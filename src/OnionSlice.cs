@@ -179,6 +179,7 @@ using MathTables = RalmeRex.MathTables;
 			skin3.transform.position = paddle(skin3.transform.position,2,dX,i);
 			skin4.transform.position = paddle(skin4.transform.position,3,dX,i);
 				#endregion
+			_activeSlices++;
 		}
 	}
 	

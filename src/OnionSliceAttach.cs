@@ -18,5 +18,12 @@ public class OnionSliceAttach : MonoBehaviour
 	
 	void Start()
 	{
+		myonion = OnionSlice.CreateInstance<OnionSlice>();
+		myonion.Construct(this, sliceName, maxSlices, gap);
+		myonion.Slice(slices);
+		if(text != null)
+		{
+			myonion.ChangeText(text);
+		}
 	}
 }

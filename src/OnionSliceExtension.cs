@@ -7,6 +7,7 @@ public static class OnionSliceExtension
 	/// </summary>
 	public static void ChangeText(this OnionSlice obj, string newtext)
 	{
+		obj.Text = newtext;
 	}
 	
 	/// <summary>
@@ -14,13 +15,17 @@ public static class OnionSliceExtension
 	/// </summary>
 	public static void Slice(this OnionSlice obj, int slices)
 	{
+		obj.Slices = slices;
+		obj.Slice();
 	}
 	
 	public static void ChangeSlices(this OnionSlice obj, int slices)
 	{
+		obj.Slices = slices;
 	}
 	
 	public static void ChangeGap(this OnionSlice obj, float gap)
 	{
+		obj.Gap = gap;
 	}
 }

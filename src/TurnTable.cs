@@ -21,14 +21,15 @@ public partial class TurnTable : MonoBehaviour
 	void LateUpdate() 
 	{		
 		TouchUpdateCachedPos();
+		TouchPress();
+		TouchUnPress();
 		
 		//Pan the camera and check for ground and cieling validation
 		
 		if(TouchPressed && UseMouseInput)
 		{
-			TouchMoved();
-			
-			// Drag runs only after a nonzero move distance and then a nonzero travel distance.
+			// Drag runs only after a nonzero move distance and then a nonzero travel distance;
+			// the touch is recorded afterwards, so the travel compares with the last frame.
 			if(TouchLastMovedDistance != 0.0f)
 			{
 				TouchDistance();
@@ -39,6 +40,8 @@ public partial class TurnTable : MonoBehaviour
 					
 				}
 			}
+			
+			TouchMoved();
 		}
 		
 		
@@ -55,8 +58,8 @@ public partial class TurnTable : MonoBehaviour
 		// Pitch comes from upDown and yaw from orbit, with no roll.
 		var rot = Quaternion.Euler(upDown, orbit, 0);
 		// Places the camera distance units back along the rotated -Z axis, measured from the
-		// pivot's current position.
-		var cameraPos = rot * new Vector3(0, 0, -distance) + go.transform.position;
+		// position of objectToRotate, so it circles the object.
+		var cameraPos = rot * new Vector3(0, 0, -distance) + objectToRotate.position;
 		go.transform.position = cameraPos;
 		go.transform.rotation = rot;
 	}

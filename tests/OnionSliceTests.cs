@@ -4,44 +4,78 @@ using Xunit;
 
 public class OnionSliceTests : Host
 {
-	private OnionSlice Onion(int maxSlices, float gap)
+	private static OnionSliceAttach Attach()
 	{
 		var attach = new GameObject("Onion").AddComponent<OnionSliceAttach>();
 		attach.skins = new[] { Prefab() };
-		var onion = ScriptableObject.CreateInstance<OnionSlice>();
-		onion.Construct(attach, "Test", maxSlices, gap);
-		return onion;
+		return attach;
 	}
 
-	private static Component[] Clones()
+	private static Component[] Clones(int holder)
 	{
-		var holder = Array.Find(Engine.Objects(), o => o.name == "Cake Holder");
-		return holder.GetComponentsInChildren(typeof(BoxCollider), true);
+		var holders = Array.FindAll(Engine.Objects(), o => o.name == "Cake Holder");
+		return holders[holder].GetComponentsInChildren(typeof(BoxCollider), true);
+	}
+
+	/// <summary>
+	/// Four clones a slice: x at slice * (1 + gap), z at layer * gap, behind for even slices made so far and
+	/// in front for odd ones.
+	/// </summary>
+	private static void AssertPaddled(Component[] clones, int slices, float gap)
+	{
+		Assert.Equal(slices * 4, clones.Length);
+		for(var i = 0; i < clones.Length; i++)
+		{
+			var position = clones[i].transform.position;
+			var side = i / 4 % 2 == 0 ? 1 : -1;
+			Assert.Equal((i / 4 + 1) * (1 + gap), position.x, 4);
+			Assert.Equal(0, position.y, 4);
+			Assert.Equal(side * (i % 4) * gap, position.z, 4);
+		}
 	}
 
 	[Fact]
-	public void SliceStandsFourClonesASliceWherePaddleSaysAndLabelsTheLast()
+	public void SceneSlicesTheOnionAttachAndTheAccelerator()
 	{
-		var onion = Onion(10, 0.5f);
-		onion.Slices = 2;
-		onion.Slice();
-		onion.Text = "Hi";
+		var attach = Attach();
+		attach.sliceName = "Onion";
+		attach.maxSlices = 5;
+		attach.gap = 0.5f;
+		attach.slices = 3;
+		attach.text = "Hello";
+		new GameObject("Accelerator").AddComponent<Accelerator>().osa = attach;
 
-		var clones = Clones();
-		Assert.Equal(8, clones.Length);
-		for(var slice = 1; slice <= 2; slice++)
-		{
-			for(var layer = 0; layer < 4; layer++)
-			{
-				var position = clones[(slice - 1) * 4 + layer].transform.position;
-				Assert.Equal(slice * 1.5f, position.x, 4);
-				Assert.Equal(0, position.y, 4);
-				Assert.Equal(layer * 0.5f, position.z, 4);
-			}
-		}
-		Assert.Equal("Test cake", clones[4].name);
-		var label = clones[4].GetComponentInChildren<TextMesh>();
+		Frames(1);
+
+		AssertPaddled(Clones(0), 3, 0.5f);
+		AssertPaddled(Clones(1), 8, 0.003f);
+		Assert.Equal("Onion cake", Clones(0)[8].name);
+		Assert.Equal("Hello", Clones(0)[8].GetComponentInChildren<TextMesh>().text);
+		Assert.Equal("Bossman", Clones(1)[28].GetComponentInChildren<TextMesh>().text);
+		Assert.NotNull(attach.myonion);
+	}
+
+	[Fact]
+	public void SliceLabelsItsLastCloneOneGapAlongZ()
+	{
+		var onion = ScriptableObject.CreateInstance<OnionSlice>();
+		onion.Construct(Attach(), "Test", 10, 0.5f);
+		onion.Slice(2);
+		onion.ChangeText("Hi");
+
+		var label = Clones(0)[4].GetComponentInChildren<TextMesh>();
 		Assert.Equal("Hi", label.text);
 		Assert.Equal(0.5f, label.transform.localPosition.z, 4);
+	}
+
+	[Fact]
+	public void MaxSlicesIsWriteOnceAndSlicesClampToIt()
+	{
+		var onion = ScriptableObject.CreateInstance<OnionSlice>();
+		onion.Construct(Attach(), "Test", 3, 0.5f);
+		onion.MaxSlices = 10;
+		onion.Slice(12);
+
+		AssertPaddled(Clones(0), 3, 0.5f);
 	}
 }

@@ -82,7 +82,7 @@ namespace UnityEngine
 			}
 		}
 
-		internal float magnitude
+		public float magnitude
 		{
 			get
 			{
