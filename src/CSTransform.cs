@@ -1,4 +1,5 @@
 using UnityEngine;
+using RalmeRex.ExtensionMethods.Unity;
 
 public static class CSTransform
 {
@@ -7,5 +8,6 @@ public static class CSTransform
 	/// </summary>
 	public static void SetX(this Transform transform, float x)
 	{
+		transform.MySetX(x);
 	}
 }

@@ -159,6 +159,7 @@ public class RennerenMain : MonoBehaviour
     /// </summary>
     public void InvokeSafe(dTask task, float time)
     {
+        Invoke(task.Method.Name, time);
     }
 
     public void testFunctionForSafeInvoke2()

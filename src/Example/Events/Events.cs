@@ -62,6 +62,10 @@ namespace Example.Events
 		/// </summary>
 		public static void EMsgNotifier1Invoker(string s)
 		{
+			if(eMsgNotifier1 != null)
+			{
+				eMsgNotifier1(s);
+			}
 		}
 		
 		public static dMsgHandler EMsgNotifier2
@@ -115,10 +119,18 @@ namespace Example.Events
 		/// </summary>
 		protected virtual void OnBeforeStart(StartEventArgs e)
 		{
+			if(BeforeStart != null)
+			{
+				BeforeStart(this, e);
+			}
 		}
 		
 		protected virtual void OnAfterStart(StartEventArgs e)
 		{
+			if(AfterStart != null)
+			{
+				AfterStart(this, e);
+			}
 		}
 		
 		void DoStart()

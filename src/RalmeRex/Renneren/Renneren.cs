@@ -19,6 +19,7 @@ namespace RalmeRex.Renneren
 			string loc = "", 
 			bool recurse = false)
 		{
+			hds.Log(tobject, colour, caller, loc, recurse);
 		}
 		
 		public static void LogWarn(
@@ -27,6 +28,7 @@ namespace RalmeRex.Renneren
 			string loc = "", 
 			bool recurse = false)
 		{
+			hds.LogWarn(tobject, caller, loc, recurse);
 		}
 		
 		public static void LogError(
@@ -35,6 +37,7 @@ namespace RalmeRex.Renneren
 			string loc = "", 
 			bool recurse = false)
 		{
+			hds.LogError(tobject, caller, loc, recurse);
 		}
 		
 		

@@ -13,6 +13,9 @@ namespace Example.Misc.GetterSetterAccessors
 		/// </summary>
 		public ClassAccessors(int tAutoTemp = 66, int tTemperature = 666, int tReadOnlyTemp = 700)
 		{
+			AutoTemp = tAutoTemp;
+			Temperature = tTemperature;
+			ReadOnlyTemp = tReadOnlyTemp;
 		}
 		
 		public int Temperature

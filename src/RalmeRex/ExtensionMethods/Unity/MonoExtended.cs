@@ -49,6 +49,7 @@ namespace RalmeRex.ExtensionMethods.Unity
 			string loc = "", 
 			bool recurse = false)
 		{
+			Write(LSeverity.Normal, tobject, colour, caller, loc, recurse);
 		}
 		
 		public static void LogWarn(
@@ -57,6 +58,7 @@ namespace RalmeRex.ExtensionMethods.Unity
 			string loc = "", 
 			bool recurse = false)
 		{
+			Write(LSeverity.Warning, tobject, LColour.Warn, caller, loc, recurse);
 		}
 		
 		public static void LogError(
@@ -65,6 +67,47 @@ namespace RalmeRex.ExtensionMethods.Unity
 			string loc = "", 
 			bool recurse = false)
 		{
+			Write(LSeverity.Error, tobject, LColour.Err, caller, loc, recurse);
+		}
+		
+		/// <summary>
+		/// With recurse, each item of a collection (not a string) is logged instead of the collection.
+		/// </summary>
+		static void Write(LSeverity severity, object tobject, LColour colour, string caller, string loc, bool recurse)
+		{
+			var items = tobject as System.Collections.IEnumerable;
+			if(recurse && items != null && !(tobject is string))
+			{
+				foreach(var item in items)
+				{
+					Write(severity, item, colour, caller, loc, recurse);
+				}
+				return;
+			}
+			
+			var line = (caller + " " + tobject + " " + loc).Trim();
+			if(colour != LColour.None && colour != LColour.Clear)
+			{
+				var name = colour == LColour.Err ? "red" : colour == LColour.Warn ? "yellow" : colour.ToString().TrimEnd('B').ToLower();
+				line = "<color=" + name + ">" + line + "</color>";
+				if(colour.ToString().EndsWith("B"))
+				{
+					line = "<b>" + line + "</b>";
+				}
+			}
+			
+			if(severity == LSeverity.Error)
+			{
+				Debug.LogError(line);
+			}
+			else if(severity == LSeverity.Warning)
+			{
+				Debug.LogWarning(line);
+			}
+			else
+			{
+				Debug.Log(line);
+			}
 		}
 
 		/// <summary>
