@@ -187,8 +187,9 @@ namespace UnityEngine
 
 		private static float Degrees(double radians)
 		{
-			var degrees = (float)(radians * 180 / Math.PI) % 360;
-			return degrees < 0 ? degrees + 360 : degrees;
+			var degrees = radians * 180 / Math.PI % 360;
+			var wrapped = (float)(degrees < 0 ? degrees + 360 : degrees);
+			return wrapped < 360 ? wrapped : 0;
 		}
 
 		public static Quaternion operator *(Quaternion a, Quaternion b)
