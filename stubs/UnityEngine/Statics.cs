@@ -176,7 +176,7 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit();
 			var nearest = distance;
-			foreach(var gameObject in Engine.scene.ToArray())
+			foreach(var gameObject in Engine.scene)
 			{
 				foreach(var component in gameObject.components)
 				{
