@@ -20,8 +20,7 @@ using RalmeRex.ExtensionMethods.Unity;
     
     	public override void OnDisableChecked()
     	{
-    		// Calls the enable hook of the base class from the disable override.
-    		base.OnEnableChecked();
+    		base.OnDisableChecked();
     
     		print("OnDisableChecked");
     	}
@@ -45,6 +44,7 @@ using RalmeRex.ExtensionMethods.Unity;
     
         void OnDestroy()
         {
+            deleted = true;
         }
     #endregion
         

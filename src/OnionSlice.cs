@@ -63,7 +63,7 @@ using MathTables = RalmeRex.MathTables;
 		set
 		{
 			// Works on the TextMesh of the clone made by the most recent Slice, and runs before
-			// the field is stored.
+			// the field is stored; set before any Slice, the text waits for the next one.
 			Text__SetTextOnSlices(value);
 			_text = value;
 		}
@@ -71,6 +71,10 @@ using MathTables = RalmeRex.MathTables;
 	
 	private void Text__SetTextOnSlices(string pvalue)
 	{
+		if(_subjectToClone == null)
+		{
+			return;
+		}
 		var a = _subjectToClone.GetComponentInChildren<TextMesh>();
 			
 		if(MathTables.Cutty.Within01(a.transform.rotation.eulerAngles.z))
@@ -180,6 +184,10 @@ using MathTables = RalmeRex.MathTables;
 			skin4.transform.position = paddle(skin4.transform.position,3,dX,i);
 				#endregion
 			_activeSlices++;
+		}
+		if(_text != null)
+		{
+			Text__SetTextOnSlices(_text);
 		}
 	}
 	

@@ -114,7 +114,7 @@ public partial class TurnTable : MonoBehaviour
 		
 		print(rot.eulerAngles);
 		
-		orbit += (cachedTouch.position.x -  objectToRotate.localEulerAngles.x) * Time.fixedDeltaTime;
+		orbit += (cachedTouch.position.x -  objectToRotate.localEulerAngles.x) * Time.deltaTime;
 		upDown = cachedTouch.position.y;
 		
 		Step1();

@@ -59,9 +59,8 @@ public class OnionSliceTests : Host
 	public void SliceLabelsItsLastCloneOneGapAlongZ()
 	{
 		var onion = ScriptableObject.CreateInstance<OnionSlice>();
-		onion.Construct(Attach(), "Test", 10, 0.5f);
+		onion.Construct(Attach(), "Test", 10, 0.5f, "Hi");
 		onion.Slice(2);
-		onion.ChangeText("Hi");
 
 		var label = Clones(0)[4].GetComponentInChildren<TextMesh>();
 		Assert.Equal("Hi", label.text);

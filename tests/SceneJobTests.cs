@@ -90,6 +90,7 @@ public class SceneJobTests : Host
 	[Fact]
 	public void HeldTouchTurnsTheCameraRoundTheObjectAndReleaseStopsIt()
 	{
+		Application.targetFrameRate = 100;
 		var table = Table();
 		var camera = table.cameraToPivot;
 		Vector3 last = camera.position;
@@ -101,6 +102,7 @@ public class SceneJobTests : Host
 			Assert.True(i == 0 || (camera.position - last).magnitude > 0.01f);
 			last = camera.position;
 		}
+		Assert.Equal(5, camera.rotation.eulerAngles.y, 2);
 
 		Input.SetTouches();
 		Frames(3);

@@ -48,6 +48,10 @@ namespace RalmeRex.ExtensionMethods.Unity
 				
 				GameObject.DestroyImmediate( objAsInstance.transform.root.gameObject );
 			}
+			else
+			{
+				GameObject.DestroyImmediate( unityObject );
+			}
 		}
 		
 		public static void DestroyMe( this Object unityObject)
@@ -72,7 +76,7 @@ namespace RalmeRex.ExtensionMethods.Unity
 #endif
 			
 
-#if UNITY_4 || UNITY_4_1
+#if !UNITY_3_5
 			
 			if( unityObject is Component )
 			{
@@ -85,6 +89,10 @@ namespace RalmeRex.ExtensionMethods.Unity
 				var objAsInstance = unityObject as GameObject;
 				
 				GameObject.Destroy( objAsInstance );
+			}
+			else
+			{
+				GameObject.Destroy( unityObject );
 			}
 #endif
 			

@@ -23,6 +23,7 @@ namespace RalmeRex.ExtensionMethods.Unity
 		
 		void OnDestroy()
 		{
+			deleted = true;
 		}
 		
 		void Awake()
