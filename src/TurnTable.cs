@@ -45,12 +45,12 @@ public partial class TurnTable : MonoBehaviour
 		}
 		
 		
-		var a = objectToRotate.rigidbody;
-		if(a != null)
+		var body = objectToRotate.rigidbody;
+		if(body != null)
 		{
 			// Putting the rigidbody to sleep every frame keeps physics from moving the rotated
 			// object.
-			a.Sleep();
+			body.Sleep();
 		}
 		
 		var go = cameraToPivot.gameObject;
@@ -66,9 +66,7 @@ public partial class TurnTable : MonoBehaviour
 	
 	void TouchUpdateCachedPos()
 	{
-		Touch check = PhoneOps.FindTouch();
-		
-			cachedTouch = (Touch)check;
+		cachedTouch = PhoneOps.FindTouch();
 	}
 	
 	void TouchPress()
@@ -117,13 +115,13 @@ public partial class TurnTable : MonoBehaviour
 		orbit += (cachedTouch.position.x -  objectToRotate.localEulerAngles.x) * Time.deltaTime;
 		upDown = cachedTouch.position.y;
 		
-		Step1();
+		WrapOrbit();
 	}
 	
 	/// <summary>
 	/// Keeps orbit within one turn, 0..360.
 	/// </summary>
-	void Step1()
+	void WrapOrbit()
 	{
 		orbit %= 360;
 		if(orbit < 0)
