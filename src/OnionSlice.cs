@@ -7,7 +7,7 @@ using MathTables = RalmeRex.MathTables;
 	private GameObject _subjectToClone;
 	private OnionSliceAttach _attach;
 	private string _sliceName;
-	private bool _maxAlreadtSet;
+	private bool _maxAlreadySet;
 	private int __maxSlices;
 	/// <summary>
 	/// Write-once: only the first assignment sticks and later ones are ignored.
@@ -16,10 +16,10 @@ using MathTables = RalmeRex.MathTables;
 	{
 		set
 		{
-			if(!_maxAlreadtSet)
+			if(!_maxAlreadySet)
 			{
 			this.__maxSlices = value;
-			_maxAlreadtSet = true;
+			_maxAlreadySet = true;
 			}
 		}
 	}
@@ -75,24 +75,24 @@ using MathTables = RalmeRex.MathTables;
 		{
 			return;
 		}
-		var a = _subjectToClone.GetComponentInChildren<TextMesh>();
+		var label = _subjectToClone.GetComponentInChildren<TextMesh>();
 			
-		if(MathTables.Cutty.Within01(a.transform.rotation.eulerAngles.z))
+		if(MathTables.Cutty.Within01(label.transform.rotation.eulerAngles.z))
 		{
 			// The label is pushed one Gap along local Z, forward or back depending on which Euler
 			// angle matches.
-			a.transform.localPosition = new Vector3(0,0, (1 * Gap) );
+			label.transform.localPosition = new Vector3(0,0, (1 * Gap) );
 		}
-		else if(MathTables.Cutty.Within01(a.transform.rotation.eulerAngles.y))
+		else if(MathTables.Cutty.Within01(label.transform.rotation.eulerAngles.y))
 		{
-			a.transform.localPosition = new Vector3(0,0, -(1 * Gap) );
+			label.transform.localPosition = new Vector3(0,0, -(1 * Gap) );
 		}
-		else if(MathTables.Cutty.Within01(a.transform.rotation.eulerAngles.x))
+		else if(MathTables.Cutty.Within01(label.transform.rotation.eulerAngles.x))
 		{
-			a.transform.localPosition = new Vector3(0, 0, -(1 * Gap) );
+			label.transform.localPosition = new Vector3(0, 0, -(1 * Gap) );
 		}
 		
-		a.text = pvalue;
+		label.text = pvalue;
 		
 	}
 	
@@ -120,18 +120,14 @@ using MathTables = RalmeRex.MathTables;
 		
 	public void Slice()
 	{
-			var werk = new GameObject("Cake Holder");
-			
-			var cakeHolder = werk;
+			var cakeHolder = new GameObject("Cake Holder");
 			
 			// Runs i from 1 to _slices inclusive; each pass makes four clones.
 			for(var i = 1; i < _slices + 1; i++)
 			{
 				// Random.Range with int arguments excludes the max, so any skin can be picked;
 				// skins must not be empty.
-				var test = _attach.skins[Random.Range(0,_attach.skins.Length)];
-
-				GameObject skin = GameObject.Instantiate(test) as GameObject;
+				GameObject skin = GameObject.Instantiate(_attach.skins[Random.Range(0,_attach.skins.Length)]) as GameObject;
 			
 				// Extra labels
 				GameObject skin3 = GameObject.Instantiate(_attach.skins[Random.Range(0,_attach.skins.Length)]) as GameObject;
