@@ -36,8 +36,7 @@ using UnityEngine;
 		   if (Physics.Raycast(Camera.main.ScreenPointToRay(mousePos), out hit, 100.0f))
 			{
 
-			   var w = Time.frameCount  + " " + hit.collider.gameObject.name;
-				textbuffer = w;
+				textbuffer = Time.frameCount  + " " + hit.collider.gameObject.name;
 			}    
 			
 		}

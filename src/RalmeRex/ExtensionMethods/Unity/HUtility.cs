@@ -82,7 +82,7 @@ namespace RalmeRex.ExtensionMethods.Unity
 			{
 				var objAsInstance = unityObject as Component;
 				
-				objAsInstance.gameObject.DestroyMe();;
+				objAsInstance.gameObject.DestroyMe();
 			}
 			else if( unityObject is GameObject )
 			{
